@@ -28,10 +28,10 @@ public class CipherTests
 	}
 
 	[Fact]
-	public void DecodeKeepsPaddingAndRefusesPartBlocks()
+	public void DecodeDropsPaddingAndRefusesPartBlocks()
 	{
 		start();
-		Assert.Equal("hello" + new string('\0', 11), Cipher.Instance.decode(Convert.FromBase64String(Cipher.Instance.encode("hello"))));
+		Assert.Equal("hello", Cipher.Instance.decode(Convert.FromBase64String(Cipher.Instance.encode("hello"))));
 		Assert.Null(Cipher.Instance.decode(new byte[3]));
 	}
 
@@ -39,9 +39,9 @@ public class CipherTests
 	public void FactoryEncryptsWithEncAndDecryptsWithDec()
 	{
 		var key = "0123456789abcdef";
-		Assert.Equal("secret" + new string('\0', 10), CryptObjectFactory.create(CryptObjectFactory.Type.AES, key).decrypt(Convert.FromBase64String("cJ/5PAWX6bd6FjvOj8ATjQ==")));
+		Assert.Equal("secret", CryptObjectFactory.create(CryptObjectFactory.Type.AES, key).decrypt(Convert.FromBase64String("cJ/5PAWX6bd6FjvOj8ATjQ==")));
 		var crypt = CryptObjectFactory.create(CryptObjectFactory.Type.AES, key, "YOUR_AES_KEY_16B");
 		Assert.Equal("cJ/5PAWX6bd6FjvOj8ATjQ==", crypt.encrypt("secret"));
-		Assert.Equal("hello" + new string('\0', 11), crypt.decrypt(Convert.FromBase64String("JZ4IRgKXCYBa2E+RiqLd5A==")));
+		Assert.Equal("hello", crypt.decrypt(Convert.FromBase64String("JZ4IRgKXCYBa2E+RiqLd5A==")));
 	}
 }

@@ -37,7 +37,7 @@ namespace UnityLibs.Cryptography
 			try
 			{
 				bin = cipher(source, Decrypt.CreateDecryptor(Decrypt.Key, Decrypt.IV));
-				result = Encoding.UTF8.GetString(bin);
+				result = Encoding.UTF8.GetString(bin).TrimEnd('\0');
 			}
 			catch (FormatException)
 			{
